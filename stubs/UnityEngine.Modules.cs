@@ -8,6 +8,13 @@ namespace UnityEngine.Networking
     }
 
     public class SyncVarAttribute : Attribute { }
+
+    public class NetworkManager
+    {
+        public static NetworkManager singleton = new();
+        public string networkAddress;
+        public void StartClient() => Console.WriteLine($"connect {networkAddress}");
+    }
 }
 
 namespace UnityEngine.SceneManagement

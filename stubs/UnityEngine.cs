@@ -114,7 +114,6 @@ public class Rigidbody2D : Component
     }
 }
 
-// At the origin, one world unit to a pixel.
 public class Camera
 {
     public static Camera main = new();
@@ -133,9 +132,4 @@ public static class Input
 public static class Application
 {
     public static void Quit() => Environment.Exit(0);
-}
-
-public static class Network
-{
-    public static void Connect(string IP, int remotePort) => Console.WriteLine($"connect {IP}:{remotePort}");
 }

@@ -37,7 +37,8 @@ public class UI : NetworkBehaviour
         if (GameObject.Find("InputText").GetComponent<Text>().text.Length > 0)
         {
             string ip = GameObject.Find("InputText").GetComponent<Text>().text;
-            Network.Connect(ip, 7777);
+            NetworkManager.singleton.networkAddress = ip;
+            NetworkManager.singleton.StartClient();
         }
         else
         {
